@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace SurfRiderGo.Utils
@@ -44,7 +45,7 @@ namespace SurfRiderGo.Utils
         /// <returns>true if tria</returns>
         public static bool IsTrial()
         {
-            return (DateTime.Now < DateTime.Parse(TRIAL_EXP_DATE_STRING));
+            return (DateTime.Now < DateTime.ParseExact(TRIAL_EXP_DATE_STRING, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture));
         }
 
         /// <summary>
